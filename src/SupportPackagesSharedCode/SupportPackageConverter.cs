@@ -11,6 +11,6 @@ public static class SupportPackageConverter
 
 public static IReadOnlyList<SupportPackageFile> Convert(IReadOnlyList<string> supportPackageList)
     {
-        return supportPackageList.Select(supportPackageFile => new SupportPackageFile(supportPackageFile)).ToList().AsReadOnly();
+        return supportPackageList.Select(path => new SupportPackageFile(path)).ToList().AsReadOnly();
     }
 }
