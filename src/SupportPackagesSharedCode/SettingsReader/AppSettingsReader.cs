@@ -19,7 +19,7 @@ public class AppSettingsReader
 
     public T GetApplicationSettingsFromConfigFile<T>(string section = "Settings")
     {
-        T? config = Configuration.GetRequiredSection((section)).Get<T>();
+        T? config = Configuration.GetRequiredSection(section).Get<T>();
         if (config == null)
         {
             throw new ConfigurationSectionNotFoundException(_configFilePath, section);
